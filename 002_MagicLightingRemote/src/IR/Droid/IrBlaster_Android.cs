@@ -1,6 +1,8 @@
 using System;
 using IR.Droid;
 
+[assembly: Xamarin.Forms.Dependency(typeof(IR.Droid.IrBlaster_Android))]
+
 namespace IR.Droid
 {
     class IrBlaster_Android : IIrBlaster

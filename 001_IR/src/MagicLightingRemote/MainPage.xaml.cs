@@ -1,0 +1,13 @@
+using Xamarin.Forms;
+
+namespace MagicLightingRemote
+{
+    public partial class MainPage : ContentPage
+    {
+        public MainPage()
+        {
+            InitializeComponent();
+            BindingContext = new MainViewModel();
+        }
+    }
+}
