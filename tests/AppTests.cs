@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using Android.App;
+using Xamarin.Forms;
 using Xunit;
 
 namespace MagicLightingRemote.Tests
@@ -32,6 +33,19 @@ namespace MagicLightingRemote.Tests
         public void EmptyCodeSendsNothing()
         {
             Assert.Empty(Output(() => Activity.Main(new[] { "" })));
+        }
+
+        [Fact]
+        public void BlastSendsProntoCode()
+        {
+            // A period is 0x6D x 0.241246 = 26.2958 us, so 1000000 / 26.2958 = 38029 Hz, and
+            // 0x157, 0xAB, 0x15, 0x40 = 343, 171, 21, 64 periods = 9019, 4497, 552, 1683 us.
+            var lines = Output(() =>
+            {
+                Activity.Main(new string[0]);
+                DependencyService.Get<IR.IIrBlaster>().Blast("0000 006D 0002 0000 0157 00AB 0015 0040");
+            });
+            Assert.Equal(new[] { "IR 38029 Hz: 9019 4497 552 1683" }, lines);
         }
     }
 }
