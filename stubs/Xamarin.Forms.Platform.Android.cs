@@ -21,10 +21,8 @@ namespace Xamarin.Forms
         {
             switch (method.Name)
             {
-                case "get_RuntimePlatform": return Device.Android;
                 case "GetAssemblies": return AppDomain.CurrentDomain.GetAssemblies();
                 case "GetSystemResources": return new ResourceDictionary();
-                case "BeginInvokeOnMainThread": ((Action)args[0])(); return null;
             }
             var type = method.ReturnType;
             return type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
