@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using IR.Droid;
 
 [assembly: Xamarin.Forms.Dependency(typeof(IR.Droid.IrBlaster_Android))]
 
