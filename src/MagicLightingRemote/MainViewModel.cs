@@ -26,7 +26,7 @@ namespace MagicLightingRemote
         {
             string code = parameter.ToString();
             if (code == "") return;
-            string code2 = Inverse(code);
+            string inverseCode = Inverse(code);
 
 
             int idx = 0;
@@ -52,7 +52,7 @@ namespace MagicLightingRemote
             // untouched. For "10100" the inverse is "01011".
             for (int i = 34 + 10 + 6; i < 34 + 10 + 6 + 10; i += 2)
             {
-                if (code2[idx] == '0')
+                if (inverseCode[idx] == '0')
                 {
                     SwitchOnCode[i] = 560;
                     SwitchOnCode[i + 1] = 560;
